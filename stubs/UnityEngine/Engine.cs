@@ -118,7 +118,7 @@ namespace UnityEngine
 		/// <summary>Sends OnCollisionEnter to both objects of each pair of colliders that begins to touch.</summary>
 		static void Collide()
 		{
-			List<SphereCollider> colliders = Colliders().ToList();
+			List<SphereCollider> colliders = Active<SphereCollider>().ToList();
 			for (int i = 0; i < colliders.Count; i++)
 			{
 				for (int j = i + 1; j < colliders.Count; j++)
@@ -145,14 +145,15 @@ namespace UnityEngine
 			}
 		}
 
-		internal static IEnumerable<SphereCollider> Colliders()
+		/// <summary>The components of a kind on active objects.</summary>
+		internal static IEnumerable<T> Active<T>()
 		{
-			return objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<SphereCollider>());
+			return objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<T>());
 		}
 
 		static List<MonoBehaviour> Scripts()
 		{
-			return objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
+			return Active<MonoBehaviour>().ToList();
 		}
 
 		internal static void Later(MonoBehaviour owner, float delay, string method, IEnumerator routine)

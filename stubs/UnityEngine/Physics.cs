@@ -9,7 +9,7 @@ namespace UnityEngine
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance)
 		{
 			hitInfo = new RaycastHit();
-			foreach (SphereCollider collider in Engine.Colliders())
+			foreach (SphereCollider collider in Engine.Active<SphereCollider>())
 			{
 				Vector3 fromCenter = ray.origin - collider.transform.position;
 				float along = Vector3.Dot(fromCenter, ray.direction);
@@ -18,8 +18,8 @@ namespace UnityEngine
 				{
 					continue;
 				}
-				float enter = -along - MathF.Sqrt(square);
-				float hit = enter >= 0 ? enter : -along + MathF.Sqrt(square);
+				float root = MathF.Sqrt(square);
+				float hit = -along - root >= 0 ? -along - root : -along + root;
 				if (hit >= 0 && hit <= distance && (hitInfo.transform == null || hit < hitInfo.distance))
 				{
 					hitInfo.transform = collider.transform;
