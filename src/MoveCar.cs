@@ -24,6 +24,7 @@ public class MoveCar : MonoBehaviour {
 		targetwaypoint = 0;
 		tyrestop = false;
 		isstart = false;
+		StartNowcar = false;
 	}
 	
 	// Update is called once per frame

@@ -19,7 +19,7 @@ public class PowerPoleEffect : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		//straighten rotation control
-		if ( transform.rotation.z >=20)
+		if ( transform.rotation.eulerAngles.z >=20)
 		{
 			transform.localRotation = Quaternion.Euler(0,0,0);
 		}

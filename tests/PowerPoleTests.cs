@@ -26,4 +26,14 @@ public class PowerPoleTests : SceneTest {
 		Assert.Equal(0, PlayerPrefs.GetInt("LevelScore"));
 		Assert.Equal(0, GameManager.TargetsFinished);
 	}
+
+	[Fact]
+	public void APoleTiltedTwentyDegreesOrMoreIsStraightened()
+	{
+		Scenes.DinosaurAndPole();
+		Transform pole = GameObject.Find("Power Pole").transform;
+		pole.rotation = Quaternion.Euler(0, 0, 30);
+		Engine.Run(1);
+		Assert.Equal(Quaternion.identity, pole.rotation);
+	}
 }

@@ -23,6 +23,23 @@ namespace UnityEngine
 			return Axis(y, 0, 1, 0) * Axis(x, 1, 0, 0) * Axis(z, 0, 0, 1);
 		}
 
+		/// <summary>The turns that Euler takes, in degrees from 0 to 360.</summary>
+		public Vector3 eulerAngles
+		{
+			get
+			{
+				float ex = MathF.Asin(Math.Clamp(2 * (w * x - y * z), -1, 1));
+				float ey = MathF.Atan2(2 * (x * z + w * y), 1 - 2 * (x * x + y * y));
+				float ez = MathF.Atan2(2 * (x * y + w * z), 1 - 2 * (x * x + z * z));
+				return new Vector3(Degrees(ex), Degrees(ey), Degrees(ez));
+			}
+		}
+
+		static float Degrees(float radians)
+		{
+			return (radians * 180 / MathF.PI + 360) % 360;
+		}
+
 		static Quaternion Axis(float degrees, float ax, float ay, float az)
 		{
 			float half = degrees * MathF.PI / 360;
